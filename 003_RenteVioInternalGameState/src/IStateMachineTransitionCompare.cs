@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace RenteVio.Internal.GameState
+{
+    /// <summary>
+    /// A transition may have conditions that are evaluated to know
+    /// if they have been fulfilled.
+    /// Every object managing a condition evaluation by inspector
+    /// will comply with this definition.
+    /// </summary>
+    public interface IStateMachineTransitionCompare {
+        /// <summary>
+        /// Values that condition holds, depending on type
+        /// of evaluations it does
+        /// </summary>
+        bool Value { get; }
+        
+        /// <summary>
+        /// To be called at the very beginning to initialize component
+        /// if needed
+        /// </summary>
+        void Initialize();
+    }
+}
