@@ -19,6 +19,10 @@ namespace RenteVio.Internal.DataBank.BasicTypes
 
 		protected override void OnRaiseEvents(Vector3 value)
 		{
+			OnInvoked.Invoke(value);
+			OnInvokedWithX.Invoke(value.x);
+			OnInvokedWithY.Invoke(value.y);
+			OnInvokedWithZ.Invoke(value.z);
 		}
 	}
 }

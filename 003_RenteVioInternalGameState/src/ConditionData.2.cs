@@ -8,5 +8,11 @@ namespace RenteVio.Internal.GameState
 
         /// <inheritdoc />
         public abstract void Initialize();
+
+        /// <inheritdoc />
+        public abstract bool isAutomatic { get; }
+
+        /// <inheritdoc />
+        public abstract bool CheckCondition();
     }
 }

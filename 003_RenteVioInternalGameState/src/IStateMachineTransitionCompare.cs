@@ -20,5 +20,16 @@ namespace RenteVio.Internal.GameState
         /// if needed
         /// </summary>
         void Initialize();
+
+        /// <summary>
+        /// An automatic condition lets the runner take the transition by itself
+        /// once it passes
+        /// </summary>
+        bool isAutomatic { get; }
+
+        /// <summary>
+        /// Evaluates the condition
+        /// </summary>
+        bool CheckCondition();
     }
 }

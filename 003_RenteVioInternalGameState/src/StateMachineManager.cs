@@ -17,6 +17,7 @@ namespace RenteVio.Internal.GameState
         private void Start()
         {
             _runner = new StateMachineRunner(description);
+            description.Runner = _runner;
 
             foreach (IStateBehaviour stateBehaviour in description.States)
             {

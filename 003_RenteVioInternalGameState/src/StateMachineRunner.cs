@@ -16,6 +16,18 @@ namespace RenteVio.Internal.GameState
         private IEnumerable<StateTransition> _availableManualTransitions;
 
         /// <summary>
+        /// Initializes every transition; no state is current until a transition is started.
+        /// </summary>
+        public StateMachineRunner(IStateMachineDescription stateMachineDescription)
+        {
+            _stateMachineDescription = stateMachineDescription;
+            foreach (StateTransition transition in _stateMachineDescription.StateTransitions)
+            {
+                transition.Initialize();
+            }
+        }
+
+        /// <summary>
         /// Picks the first transition that starts from newState and moves to its end state, so
         /// newState itself is never entered; nothing happens when no transition starts there.
         /// </summary>
