@@ -43,7 +43,7 @@ public class GameStateTests
             onEnter = Logging(log, "enter"), onUpdate = Logging(log, "update"),
             onFixedUpdate = Logging(log, "fixed"), onExit = Logging(log, "exit")
         };
-        State state = new State { stateBehaviours = new List<IStateBehaviour> { events, new EventStateBehaviour() } };
+        State state = new State { stateBehaviours = new List<IStateBehaviour> { null, events, new EventStateBehaviour() } };
         Action global = () => log.Add("global");
         StateBehaviour.onEnterState += global;
 

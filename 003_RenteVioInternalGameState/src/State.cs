@@ -22,7 +22,7 @@ namespace RenteVio.Internal.GameState
             // Each behaviour receives this state as its parent; a null list throws here.
             foreach (IStateBehaviour stateBehaviour in stateBehaviours)
             {
-                stateBehaviour.OnEnterState(this);
+                stateBehaviour?.OnEnterState(this);
             }
         }
 
@@ -31,7 +31,7 @@ namespace RenteVio.Internal.GameState
             StateBehaviour.OnExitState(this, parentState);
             foreach (IStateBehaviour stateBehaviour in stateBehaviours)
             {
-                stateBehaviour.OnExitState(this);
+                stateBehaviour?.OnExitState(this);
             }
         }
 
@@ -40,7 +40,7 @@ namespace RenteVio.Internal.GameState
             StateBehaviour.OnUpdateState(this, parentState);
             foreach (IStateBehaviour stateBehaviour in stateBehaviours)
             {
-                stateBehaviour.OnUpdateState(this);
+                stateBehaviour?.OnUpdateState(this);
             }
         }
 
@@ -52,7 +52,7 @@ namespace RenteVio.Internal.GameState
             StateBehaviour.OnFixedUpdateState(this, parentState);
             foreach (IStateBehaviour stateBehaviour in stateBehaviours)
             {
-                stateBehaviour.OnFixedUpdate(this);
+                stateBehaviour?.OnFixedUpdate(this);
             }
         }
         
